@@ -20,9 +20,9 @@ namespace Galvirel.Applications.PowerBlog.PersonalClient.StartupApp
 
             // get assembly path
             string strPath = System.Windows.Forms.Application.ExecutablePath;
-            // Keeps everything up to and including the last backslash, so the edition DLLs are
+            // Keeps everything up to and including the last separator, so the edition DLLs are
             // looked up in the launcher's own folder rather than the working directory.
-            strPath = strPath.Substring(0, strPath.LastIndexOf("\\")) + "\\";
+            strPath = strPath.Substring(0, strPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)) + System.IO.Path.DirectorySeparatorChar;
 
             // test for enterprise dll
             if (System.IO.File.Exists(strPath + "PBEnt.dll"))
