@@ -16,13 +16,11 @@ window() { # prints the first window whose title matches $1, waiting up to 30 s
 dotnet build src -o out -nologo -v q || exit 1
 rm -f out/PB*.dll
 launch
-status=1
-if w=$(window '^Error$'); then
-    # OK (Return) closes the box and the launcher ends with exit code 0
+# OK (Return) closes the box and the launcher ends with exit code 0
+w=$(window '^Error$') &&
     for i in $(seq 20); do xdotool key --window "$w" Return 2>/dev/null; sleep 0.5; kill -0 $pid 2>/dev/null || break; done
-    kill $pid 2>/dev/null; wait $pid; status=$?
-fi
-kill $pid 2>/dev/null
+kill $pid 2>/dev/null; wait $pid; status=$?
+[ -n "$w" ] || status=1
 check "no edition DLL: error box, OK exits 0" $status
 
 dotnet build stubs -o out -nologo -v q || exit 1
